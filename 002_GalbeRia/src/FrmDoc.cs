@@ -174,8 +174,9 @@ namespace GalbeRia
                 findposition = 0;
                 return;
             }
-            // Find selects the match and returns its start index, or -1 when nothing is found from
-            // findposition onward; the match is case-sensitive.
+            // Find returns the match's start index, or -1 when nothing is found from findposition
+            // onward; the match is case-sensitive. Mono's Find does not select the match, so the
+            // match is selected below.
             findposition = rTBDoc.Find(findString, findposition, RichTextBoxFinds.MatchCase);
             // No further match also wraps to the top, with the same message.
             if (-1 == findposition)
@@ -185,6 +186,7 @@ namespace GalbeRia
             }
             else
             {
+                rTBDoc.Select(findposition, findString.Length);
                 rTBDoc.Focus();
                 // Moving past the match makes the next call continue after it. A match at 10 of
                 // length 3 sets the next start to 13.
@@ -255,7 +257,7 @@ namespace GalbeRia
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Dock = DockStyle.None;
+            this.menuStrip1.Dock = DockStyle.Top;
             this.menuStrip1.GripStyle = ToolStripGripStyle.Visible;
             this.menuStrip1.Items.AddRange(new ToolStripItem[] {
             this.字体ToolStripMenuItem,
