@@ -20,7 +20,7 @@ namespace ReplaceAll
         /// <summary>
         /// The file's encoding: UTF-8 or UTF-16 by their byte order mark, else UTF-8 without one,
         /// else GB2312. Throws ArgumentException for content that none of these reads, such as a
-        /// file holding zero bytes.
+        /// file with a NUL byte.
         /// </summary>
         public Encoding GetEncodingOfFileTest()
         {
