@@ -1,25 +1,11 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 namespace ReplaceAll
 {
     partial class About
     {
-        private IContainer components = null;
-
         private Label labelName;
         private Label labelMsg;
         private Button buttonOK;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Windows Form Designer generated code
 

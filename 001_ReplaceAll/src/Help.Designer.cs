@@ -1,23 +1,9 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 namespace ReplaceAll
 {
     partial class Help
     {
-        private IContainer components = null;
-
         private TextBox textBoxHelp;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Windows Form Designer generated code
 

@@ -1,7 +1,6 @@
 namespace GalbeRia
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -18,7 +17,6 @@ namespace GalbeRia
         private TextBox txtReplace;
         private Button btnFind;
         private Button btnReplace;
-        private IContainer components = null;
 
         public formFindReplace(FrmDoc frmDoc)
         {
@@ -34,15 +32,6 @@ namespace GalbeRia
         private void btnReplace_Click(object sender, EventArgs e)
         {
             this.frmDoc.ReplaceRichTextBoxString(this.txtFind.Text, this.txtReplace.Text);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
