@@ -11,6 +11,7 @@ namespace ReplaceAll
     public class DoTxtFile
     {
         private String FilePath;
+        private Encoding FileEncoding;
 
         public DoTxtFile(String path)
         {
@@ -55,17 +56,22 @@ namespace ReplaceAll
         }
 
         // A file that is not readable text is taken byte for byte (ISO-8859-1), so the parts that
-        // are not changed are written back as they were.
+        // are not changed are written back as they were. Found once: Writetxt writes back what
+        // Readtxt read.
         private Encoding GetEncodingOfFile()
         {
-            try
+            if (FileEncoding == null)
             {
-                return GetEncodingOfFileTest();
+                try
+                {
+                    FileEncoding = GetEncodingOfFileTest();
+                }
+                catch (ArgumentException)
+                {
+                    FileEncoding = Encoding.GetEncoding(28591);
+                }
             }
-            catch (ArgumentException)
-            {
-                return Encoding.GetEncoding(28591);
-            }
+            return FileEncoding;
         }
 
         public String Readtxt()
