@@ -39,9 +39,9 @@ public class ReplaceAllTests
         return File.ReadAllText(Path.Combine(folder, name));
     }
 
-    // Sets the folder and the text boxes as the user does, checks *.txt, runs, and returns the
-    // messages of the run.
-    List<string> Run(string lookup, string replace)
+    // Sets the folder and the text boxes as the user does, checks *.txt, runs (and at once
+    // cancels, if asked), and returns the messages of the run.
+    List<string> Run(string lookup, string replace, bool cancel = false)
     {
         Control<TextBox>("textBoxAimPath").Text = folder;
         Control<TextBox>("textBoxLookup").Text = lookup;
@@ -55,6 +55,10 @@ public class ReplaceAllTests
         return Ui.Dialogs(() =>
         {
             ok.PerformClick();
+            if (cancel)
+            {
+                Control<Button>("buttonCancel").PerformClick();
+            }
             Ui.Until(() => ok.Enabled);
         });
     }
@@ -62,6 +66,7 @@ public class ReplaceAllTests
     [Theory]
     [InlineData(false, false, true, "hello", "bye", "Hello bye HELLO", "bye")]
     [InlineData(false, true, true, "hello", "bye", "bye bye bye", "bye")]
+    [InlineData(false, true, true, "hello", "$0$", "$0$ $0$ $0$", "$0$")]
     [InlineData(true, false, true, "h(e)llo", "[$1]", "Hello [e] HELLO", "[e]")]
     [InlineData(true, true, true, "h(e)llo", "[$1]", "[e] [e] [E]", "[e]")]
     [InlineData(false, false, false, "hello", "bye", "Hello bye HELLO", "hello")]
@@ -127,6 +132,19 @@ public class ReplaceAllTests
             byte[] expected = encodings[i].GetPreamble().Concat(encodings[i].GetBytes("中文 你好\r\n")).ToArray();
             Assert.Equal(expected, File.ReadAllBytes(Path.Combine(folder, i + ".txt")));
         }
+    }
+
+    [Fact]
+    public void CancelStopsTheRunBeforeTheNextFileAndKeepsTheForm()
+    {
+        for (int i = 0; i < 100; i++)
+        {
+            Write(i + ".txt", "hello");
+        }
+        Assert.Equal(new[] { "操作已经被取消！" }, Run("hello", "bye", true));
+        Assert.Equal("正在执行的操作被用户中断", Control<Label>("labelStatMsg").Text);
+        Assert.Equal(folder, Control<TextBox>("textBoxAimPath").Text);
+        Assert.True(Directory.GetFiles(folder).Count(f => File.ReadAllText(f) == "hello") > 50);
     }
 
     [Fact]

@@ -107,6 +107,13 @@ namespace ReplaceAll
                 FileInfo[] pFile = strList[k].GetFiles(str);
                     for (int i1 = 0; i1 < pFile.Length; i1++)
                     {
+                        // A cancel stops the run between files, so no file is left half written.
+                        if (worker.CancellationPending)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
+
                         //Initialization  
                         String strFilepath = pFile[i1].FullName;        //Target file path,absolute directory.
                         DoTxtFile p2=new DoTxtFile(strFilepath);    //Create instance of target file.
@@ -171,10 +178,9 @@ namespace ReplaceAll
                                 else
                                 {
                                     // Regex.Escape makes the lookup text match literally while
-                                    // still ignoring case. ReplaceStr passes through
-                                    // Regex.Replace, so "$" sequences in it act as substitutions
-                                    // here but not in the String.Replace branch above.
-                                    strDone = Regex.Replace(strRead, Regex.Escape(p.LookupStr), p.ReplaceStr, RegexOptions.IgnoreCase);
+                                    // still ignoring case, and doubling each "$" keeps the
+                                    // replacement literal too, as in the String.Replace branch above.
+                                    strDone = Regex.Replace(strRead, Regex.Escape(p.LookupStr), p.ReplaceStr.Replace("$", "$$"), RegexOptions.IgnoreCase);
                                 }
                             }
 
@@ -504,9 +510,9 @@ namespace ReplaceAll
         // cancel button
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            // Cancelling restarts the whole application instead of stopping the worker. Files
-            // already written stay written, and every setting on the form is lost.
-            Application.Restart();
+            // The worker stops before its next file and then reports the run as cancelled. Files
+            // already written stay written.
+            this.backgroundWorkerReplace.CancelAsync();
         }
 
         private void linkLabelRegExWarning_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
