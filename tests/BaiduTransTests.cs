@@ -99,6 +99,7 @@ public class BaiduTransTests : IDisposable
     {
         Service("YOUR_SECRET_KEY");
         Assert.Equal("[auto] 你好 world", form.TransContent("你好 world"));
+        Assert.Equal("[auto] a&b+c=d", form.TransContent("a&b+c=d"));
         Assert.Equal("", form.TransContent(""));
     }
 

@@ -68,15 +68,14 @@ namespace Encoder
         {
             if (string.IsNullOrEmpty(content)) return "";
             WebClient wc = new WebClient();
-            content = content.Replace("#", "%23");
             string appID = "YOUR_APP_ID";
             string miWen = "YOUR_SECRET_KEY";
-            // The signature hashes the raw text after '#' becomes "%23", while the query string
-            // sends the same text without URL encoding, so other reserved characters can split it.
+            // The signature hashes the raw text, and the query string sends it URL-encoded; the
+            // service decodes it before it checks the sign.
             string enText =FormsAuthentication.HashPasswordForStoringInConfigFile(appID + content + "1435660288" + miWen, "MD5");
             // The salt must match the one hashed into the sign, so both places use the same
             // literal.
-            string url = string.Format(@"http://api.fanyi.baidu.com/api/trans/vip/translate?q={0}&appid={1}&salt=1435660288&from=auto&to=auto&sign={2}", content,appID,enText.ToLower());
+            string url = string.Format(@"http://api.fanyi.baidu.com/api/trans/vip/translate?q={0}&appid={1}&salt=1435660288&from=auto&to=auto&sign={2}", HttpUtility.UrlEncode(content),appID,enText.ToLower());
             byte[] jsonBytes = wc.DownloadData(url);
             string result = System.Text.Encoding.UTF8.GetString(jsonBytes);
             System.IO.StringReader str = new System.IO.StringReader(result);
@@ -120,12 +119,16 @@ namespace Encoder
             // Timeout is in milliseconds: 6000 means GetResponse gives up after 6 seconds.
             httpWebRequest.Timeout = 6000;
             //获取返回文件
-            HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            Stream myResponseStream = httpWebResponse.GetResponseStream();
-            StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.GetEncoding("utf-8"));
-            string jsonStr = myStreamReader.ReadToEnd();
-            myStreamReader.Close();
-            myResponseStream.Close();
+            string jsonStr;
+            // The response is closed also when reading it fails, which frees its connection.
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+            {
+                Stream myResponseStream = httpWebResponse.GetResponseStream();
+                StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.GetEncoding("utf-8"));
+                jsonStr = myStreamReader.ReadToEnd();
+                myStreamReader.Close();
+                myResponseStream.Close();
+            }
             System.IO.StringReader str = new System.IO.StringReader(jsonStr);
             JsonTextReader Reader = new JsonTextReader(str);
             JsonSerializer serializer = new JsonSerializer();
