@@ -58,14 +58,17 @@ public class GalbeRiaTests
     {
         form.rTBDoc.Text = "some text";
         form.rTBDoc.Select(0, 4);
+        form.rTBDoc.SelectionFont = new Font(FontFamily.GenericSerif, 20f, FontStyle.Bold);
         Menu("下划线").PerformClick();
         Assert.True(form.rTBDoc.SelectionFont.Underline);
+        Menu("倾斜").PerformClick();
+        Assert.Equal(FontStyle.Bold | FontStyle.Underline | FontStyle.Italic, form.rTBDoc.SelectionFont.Style);
+        Assert.Equal(20f, form.rTBDoc.SelectionFont.Size);
         Menu("下划线").PerformClick();
         Assert.False(form.rTBDoc.SelectionFont.Underline);
         Menu("倾斜").PerformClick();
-        Assert.True(form.rTBDoc.SelectionFont.Italic);
-        Menu("倾斜").PerformClick();
-        Assert.False(form.rTBDoc.SelectionFont.Italic);
+        Assert.Equal(FontStyle.Bold, form.rTBDoc.SelectionFont.Style);
+        Assert.Equal(FontFamily.GenericSerif.Name, form.rTBDoc.SelectionFont.FontFamily.Name);
     }
 
     [Fact]
@@ -86,37 +89,43 @@ public class GalbeRiaTests
     public void OpenAndSavePlainTextFiles()
     {
         string folder = Ui.Folder();
-        string opened = Path.Combine(folder, "in.txt");
-        File.WriteAllText(opened, "first line\nsecond line");
-        Ui.Dialogs(() => Menu("打开TXT").PerformClick(), DialogResult.OK, null, opened);
-        Assert.Equal("first line\nsecond line", form.rTBDoc.Text);
-        Assert.Equal(opened + "-Mivafen-RTF-Note", form.Text);
-
         form.rTBDoc.Text = "saved text";
         string saved = Path.Combine(folder, "out.txt");
         Ui.Dialogs(() => Menu("存为TXT").PerformClick(), DialogResult.OK, null, saved);
         Assert.Equal("saved text", File.ReadAllText(saved));
         Assert.EndsWith("out.txt-Mivafen-RTF-Note", form.Text);
+
+        string opened = Path.Combine(folder, "in.txt");
+        File.WriteAllText(opened, "first line\nsecond line");
+        Ui.Dialogs(() => Menu("打开TXT").PerformClick(), DialogResult.OK, null, opened);
+        Assert.Equal("first line\nsecond line", form.rTBDoc.Text);
+        Assert.Equal(opened + "-Mivafen-RTF-Note", form.Text);
     }
 
     [Fact]
-    public void HelperProgramsStartFromTheWorkingDirectory()
+    public void HelperProgramsStartFromTheProgramFolderWhereverTheWorkingDirectory()
     {
-        string folder = Ui.Folder();
-        string pic2txt = Directory.CreateDirectory(Path.Combine(folder, "pic2txt")).FullName;
+        // The helpers sit beside the running program, here the test host.
+        string pic2txt = Path.Combine(Application.StartupPath, "pic2txt");
+        bool existed = Directory.Exists(pic2txt);
+        Directory.CreateDirectory(pic2txt);
         string search = Ui.Script(pic2txt, "search.exe");
         string addtable = Ui.Script(pic2txt, "addtable.exe");
         string before = Environment.CurrentDirectory;
-        Environment.CurrentDirectory = folder;
+        Environment.CurrentDirectory = Ui.Folder();
         try
         {
             Menu("查找替换").PerformClick();
             Menu("插入表格").PerformClick();
+            Ui.Until(() => File.Exists(search) && File.Exists(addtable));
         }
         finally
         {
             Environment.CurrentDirectory = before;
+            if (!existed)
+            {
+                Directory.Delete(pic2txt, true);
+            }
         }
-        Ui.Until(() => File.Exists(search) && File.Exists(addtable));
     }
 }

@@ -62,19 +62,18 @@ namespace GalbeRia
 
         private void 下划线ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Font font = this.rTBDoc.Font;
-            // This toggles underline. The new style holds only Underline or Regular, so other
-            // styles such as bold are replaced, and it is built on the box's base font.
-            FontStyle style = (this.rTBDoc.SelectionFont.Underline ? FontStyle.Regular : FontStyle.Underline);
+            // This toggles underline on the selection's font and keeps its other styles. A
+            // selection of several fonts has no SelectionFont and takes the box's base font.
+            Font font = this.rTBDoc.SelectionFont ?? this.rTBDoc.Font;
+            FontStyle style = font.Style ^ FontStyle.Underline;
             this.rTBDoc.SelectionFont = new Font(font, style);
         }
 
         private void 倾斜ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Font font = this.rTBDoc.Font;
-            // This is the italic counterpart of the underline toggle, with the same style
-            // replacement.
-            FontStyle style = (this.rTBDoc.SelectionFont.Italic ? FontStyle.Regular : FontStyle.Italic);
+            // This is the italic counterpart of the underline toggle, on the same font.
+            Font font = this.rTBDoc.SelectionFont ?? this.rTBDoc.Font;
+            FontStyle style = font.Style ^ FontStyle.Italic;
             this.rTBDoc.SelectionFont = new Font(font, style);
         }
 
@@ -84,9 +83,9 @@ namespace GalbeRia
 
         private void 查找替换ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The helper path is built from the current working directory, not the program's own
-            // folder. Process.Start throws if the file is not there.
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(string.Format("{0}", System.Environment.CurrentDirectory) + "\\pic2txt\\search.exe");
+            // The helper path is built from the program's own folder, whatever the working
+            // directory. Process.Start throws if the file is not there.
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(string.Format("{0}", Application.StartupPath) + "\\pic2txt\\search.exe");
         }
 
         private void 插入图片ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -112,12 +111,11 @@ namespace GalbeRia
 
         private void 插入表格ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(string.Format("{0}", System.Environment.CurrentDirectory) + "\\pic2txt\\addtable.exe");
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(string.Format("{0}", Application.StartupPath) + "\\pic2txt\\addtable.exe");
         }
 
         private void 存为TXTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string filename = "";
             if (filename.Length > 0)
             {
                 this.rTBDoc.SaveFile(filename, RichTextBoxStreamType.PlainText);
@@ -131,7 +129,6 @@ namespace GalbeRia
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            string filename = "";
             // A filter string is "description|pattern". Index 1 selects its first and only entry.
             this.saveFileDialog1.Filter = "文本文件 | *.txt";
             this.saveFileDialog1.FilterIndex = 1;
@@ -151,7 +148,6 @@ namespace GalbeRia
 
         private void 打开TXTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string filename = "";
             this.openFileDialog1.Filter = "文本文件 | *.txt";
             this.openFileDialog1.FilterIndex = 1;
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
