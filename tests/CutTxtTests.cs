@@ -35,7 +35,11 @@ public class CutTxtTests
         {
             Ui.Get<TextBox>(form, "tb_lineNumber").Text = "3";
             Assert.Equal("您设置了【3】行为一页，预计将产生【4】个文件。", Ui.Get<Label>(form, "lb_pageNum").Text);
-            Assert.Equal(new[] { "分割成功！" }, Ui.Dialogs(() => Ui.Click(Ui.Get<Button>(form, "bt_cutFiles"))));
+            // A second split of the same file replaces the pieces of the first.
+            for (int run = 0; run < 2; run++)
+            {
+                Assert.Equal(new[] { "分割成功！" }, Ui.Dialogs(() => Ui.Click(Ui.Get<Button>(form, "bt_cutFiles"))));
+            }
         }
         finally
         {

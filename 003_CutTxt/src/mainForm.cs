@@ -231,8 +231,9 @@ namespace CutTxt
 		{
             int lineNumbers;
             if (tb_fileLocation.Text == "") { MessageBox.Show("请指定文件路径！"); return; }
-            // Rejects non-numeric input and 0, since a split needs at least one line per file.
-            if (!Int32.TryParse(tb_lineNumber.Text, out lineNumbers) || lineNumbers == 0) { MessageBox.Show("请设置分割的行数！"); return; }
+            // Rejects non-numeric input, 0 and a negative count, since a split needs at least one
+            // line per file.
+            if (!Int32.TryParse(tb_lineNumber.Text, out lineNumbers) || lineNumbers <= 0) { MessageBox.Show("请设置分割的行数！"); return; }
             cutTxt(fileLocation,lineNumbers);
 		}
         public int getTxtProperty(string fileLocation)//获取文本的行数
@@ -244,6 +245,7 @@ namespace CutTxt
             {
                 count++;
             }
+            fileRead.Close();
             return count;
         }
 
@@ -260,6 +262,7 @@ namespace CutTxt
                 allText[j] = text;
                 j++;
             }
+            fileRead.Close();
             int lastRow = 0;
             int tempPage = 0;
             // Writes page-1 full files of setLines lines each, then the remainder goes to one
@@ -268,9 +271,8 @@ namespace CutTxt
             for(int i=0;i<page-1;i++)
             {
                 // The output name is the index followed by the source file name, relative to the
-                // working directory. Append mode means an existing file of that name grows rather
-                // than being replaced.
-                StreamWriter sw = new StreamWriter(i + filen, true,Encoding.GetEncoding("gb2312"));
+                // working directory. An existing file of that name is replaced.
+                StreamWriter sw = new StreamWriter(i + filen, false,Encoding.GetEncoding("gb2312"));
                 for(int t=lastRow;t<lastRow+setLines;t++)
                 {
                   sw.Write(allText[t]);
@@ -282,7 +284,7 @@ namespace CutTxt
                 tempPage = i;
             }
             // The last file takes the number after the last full file, e.g. files 0, 1, 2, then 3.
-            StreamWriter pageLast = new StreamWriter((tempPage+1)+filen, true,Encoding.GetEncoding("gb2312"));
+            StreamWriter pageLast = new StreamWriter((tempPage+1)+filen, false,Encoding.GetEncoding("gb2312"));
             for(int i=lastRow;i<fileLines;i++)
             {
                 pageLast.Write(allText[i]);
@@ -305,8 +307,9 @@ namespace CutTxt
            if (!Int32.TryParse(tb_lineNumber.Text, out setLines)) setLines = 0;
            if (setLines != 0)
            {
-               // Expected file count, e.g. 10 lines at 3 per file gives 10/3 + 1 = 4.
-               page = fileLines/setLines + 1;
+               // Expected file count, e.g. 10 lines at 3 per file gives 9/3 + 1 = 4, and 9 lines
+               // give 3.
+               page = (fileLines - 1)/setLines + 1;
                lb_pageNum.Text = "您设置了【" + setLines + "】行为一页，预计将产生【" + page + "】个文件。";
            }
            else {
