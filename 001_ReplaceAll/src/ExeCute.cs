@@ -12,7 +12,7 @@ namespace ReplaceAll
             // useReplace needs no property: replace is the mode when neither add mode is set.
             Rootpath = rootpath;
             ReplaceModeAddhead = useAddhead;
-            RaplaceModeAddbottom = useAddbottom;
+            ReplaceModeAddbottom = useAddbottom;
             UseRegEx = useRegEx;
             UseLowerUpper = useLowerUpper;
             UseAllDirectories = useAllDirectories;
@@ -24,7 +24,7 @@ namespace ReplaceAll
 
         public String Rootpath { get; private set; }
         public Boolean ReplaceModeAddhead { get; private set; }
-        public Boolean RaplaceModeAddbottom { get; private set; }
+        public Boolean ReplaceModeAddbottom { get; private set; }
         public Boolean UseRegEx { get; private set; }
         public Boolean UseLowerUpper { get; private set; }
         public Boolean UseAllDirectories { get; private set; }

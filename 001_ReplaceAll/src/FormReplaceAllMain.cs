@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ReplaceAll;
 
 namespace ReplaceAll
 {
@@ -17,7 +16,7 @@ namespace ReplaceAll
         public FormReplaceAllMain()
         {
             InitializeComponent();
-            InitializeBackgoundWorker();
+            InitializeBackgroundWorker();
 
             buttonOK.Font = new Font("宋体", 9, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             buttonOK.Text = "请先设置正确的参数";
@@ -35,7 +34,7 @@ namespace ReplaceAll
             textBoxAimPath.TextChanged += new System.EventHandler(textBox_TextChanged);
         }
 
-        private void InitializeBackgoundWorker()
+        private void InitializeBackgroundWorker()
         {
             //Attach event handlers
             this.backgroundWorkerReplace.DoWork += new DoWorkEventHandler(backgroundWorkerReplace_DoWork);
@@ -131,7 +130,7 @@ namespace ReplaceAll
                             // e.Error.
                             try
                             {
-                                Encoding tempEncoding = p2.GetEncodingOfFileTest();
+                                p2.GetEncodingOfFileTest();
                             }
                             catch(ArgumentException)
                             {
@@ -149,7 +148,7 @@ namespace ReplaceAll
                             //If the mode is addhead
                             strDone = p.ReplaceStr + strRead;
                         }
-                        else if (p.RaplaceModeAddbottom)
+                        else if (p.ReplaceModeAddbottom)
                         {
                             //If the mode is addbottom
                             strDone = strRead + p.ReplaceStr;
@@ -214,10 +213,10 @@ namespace ReplaceAll
             }//End --for (int k = 0; k < strList.Count; k++)
 
             // The result is just the argument passed through unchanged.
-            e.Result = ComputeFibonacci((ExeCute)e.Argument, worker, e);
+            e.Result = GetRunResult(p, worker, e);
         }
 
-        private ExeCute ComputeFibonacci(ExeCute p ,BackgroundWorker worker, DoWorkEventArgs e)
+        private ExeCute GetRunResult(ExeCute p ,BackgroundWorker worker, DoWorkEventArgs e)
         {
             return p;
         }
@@ -492,7 +491,7 @@ namespace ReplaceAll
             // has a character to take off.
             paFileTypeStr = paFileTypeStr.Remove(paFileTypeStr.Length - 1, 1); //Move out the last character ";"
             String[] paFileTypeArray = paFileTypeStr.Split(';');
-            Boolean paIUseBak = this.checkBoxOtherBak.Checked;
+            Boolean paUseBak = this.checkBoxOtherBak.Checked;
             
             //UI State
             this.buttonOK.Text = "正在执行…";
@@ -501,7 +500,7 @@ namespace ReplaceAll
             this.labelStatMsg.Text = "操作正在执行……";
 
             //Start work
-            ExeCute Argument = new ExeCute(paRootpath, paUseReplace, paUseAddhead, paUseAddbottom, paUseRegEx, paUseLowerUpper, paUseAlldirectory, paLookupStr, paReplaceStr, paFileTypeArray, paIUseBak);
+            ExeCute Argument = new ExeCute(paRootpath, paUseReplace, paUseAddhead, paUseAddbottom, paUseRegEx, paUseLowerUpper, paUseAlldirectory, paLookupStr, paReplaceStr, paFileTypeArray, paUseBak);
             backgroundWorkerReplace.RunWorkerAsync(Argument);
 
 
