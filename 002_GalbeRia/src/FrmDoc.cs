@@ -85,7 +85,7 @@ namespace GalbeRia
         {
             // The helper path is built from the program's own folder, whatever the working
             // directory. Process.Start throws if the file is not there.
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(string.Format("{0}", Application.StartupPath) + "\\pic2txt\\search.exe");
+            System.Diagnostics.Process.Start(Application.StartupPath + "\\pic2txt\\search.exe");
         }
 
         private void 插入图片ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace GalbeRia
 
         private void 插入表格ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(string.Format("{0}", Application.StartupPath) + "\\pic2txt\\addtable.exe");
+            System.Diagnostics.Process.Start(Application.StartupPath + "\\pic2txt\\addtable.exe");
         }
 
         private void 存为TXTToolStripMenuItem_Click(object sender, EventArgs e)
@@ -123,11 +123,11 @@ namespace GalbeRia
             else
             {
                 // Without a stored name, saving falls through to the save-as dialog.
-                toolStripMenuItem5_Click(sender, e);
+                另存为TXT_Click(sender, e);
             }
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void 另存为TXT_Click(object sender, EventArgs e)
         {
             // A filter string is "description|pattern". Index 1 selects its first and only entry.
             this.saveFileDialog1.Filter = "文本文件 | *.txt";
