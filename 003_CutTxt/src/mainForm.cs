@@ -10,11 +10,11 @@ namespace CutTxt
 	public class mainForm : System.Windows.Forms.Form
 	{
         private string fileLocation = "";
-        private long fileLenth = 0;
+        private long fileLength = 0;
         private int fileLines = 0;
         private int setLines = 0;
         private int page = 0;
-        string filen;
+        string fileName;
 		private System.Windows.Forms.TextBox tb_fileLocation;
 		private System.Windows.Forms.Button bt_browseFile;
 		private System.Windows.Forms.TextBox tb_lineNumber;
@@ -214,16 +214,16 @@ namespace CutTxt
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
                 fileLocation = openFileDialog.FileName;
-                filen = Path.GetFileName(openFileDialog.FileName);    
+                fileName = Path.GetFileName(openFileDialog.FileName);    
                 tb_fileLocation.Text = fileLocation;
                 tb_lineNumber.Enabled = true;
                 // Setting "0" fires TextChanged, which resets setLines to 0 and shows the zero
                 // message until a new count is typed.
                 tb_lineNumber.Text = "0";
                 fileLines = getTxtProperty(tb_fileLocation.Text);               
-                System.IO.FileInfo di = new System.IO.FileInfo(tb_fileLocation.Text);
-                fileLenth = di.Length;
-                lb_txtProperty.Text ="行数：【"+ fileLines.ToString() + "】 ，文件大小：【"+fileLenth.ToString()+" 】字节。";
+                System.IO.FileInfo fileInfo = new System.IO.FileInfo(tb_fileLocation.Text);
+                fileLength = fileInfo.Length;
+                lb_txtProperty.Text ="行数：【"+ fileLines.ToString() + "】 ，文件大小：【"+fileLength.ToString()+" 】字节。";
 			}
 		}
 
@@ -239,9 +239,8 @@ namespace CutTxt
         public int getTxtProperty(string fileLocation)//获取文本的行数
         {
             StreamReader fileRead = new StreamReader(fileLocation);
-            string rawStr = "";
             int count = 0;
-            while ((rawStr = fileRead.ReadLine()) != null)
+            while (fileRead.ReadLine() != null)
             {
                 count++;
             }
@@ -272,7 +271,7 @@ namespace CutTxt
             {
                 // The output name is the index followed by the source file name, relative to the
                 // working directory. An existing file of that name is replaced.
-                StreamWriter sw = new StreamWriter(i + filen, false,Encoding.GetEncoding("gb2312"));
+                StreamWriter sw = new StreamWriter(i + fileName, false,Encoding.GetEncoding("gb2312"));
                 for(int t=lastRow;t<lastRow+setLines;t++)
                 {
                   sw.Write(allText[t]);
@@ -284,7 +283,7 @@ namespace CutTxt
                 tempPage = i;
             }
             // The last file takes the number after the last full file, e.g. files 0, 1, 2, then 3.
-            StreamWriter pageLast = new StreamWriter((tempPage+1)+filen, false,Encoding.GetEncoding("gb2312"));
+            StreamWriter pageLast = new StreamWriter((tempPage+1)+fileName, false,Encoding.GetEncoding("gb2312"));
             for(int i=lastRow;i<fileLines;i++)
             {
                 pageLast.Write(allText[i]);
