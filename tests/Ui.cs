@@ -78,7 +78,11 @@ static class Ui
                 FileDialog fileDialog = owner == null ? null : owner.GetValue(form) as FileDialog;
                 if (fileDialog != null)
                 {
-                    Get<ComboBox>(fileDialog, "fileNameComboBox").Text = files.Dequeue();
+                    // As a user would, go to the file's folder first: while the dialog shows a folder that does not exist, its button answers with a message box.
+                    string file = files.Dequeue();
+                    object view = Get<object>(fileDialog, "mwfFileView");
+                    view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(file) });
+                    Get<ComboBox>(fileDialog, "fileNameComboBox").Text = file;
                     Get<Button>(fileDialog, "openSaveButton").PerformClick();
                     continue;
                 }
